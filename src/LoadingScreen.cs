@@ -27,7 +27,6 @@ public class LoadingScreen : MonoBehaviour
             }
             else
             {
-                time += Time.deltaTime;
                 if (SliderImg)
                 {
                     SliderImg.fillAmount = (time / maxtime);
@@ -39,6 +38,7 @@ public class LoadingScreen : MonoBehaviour
                     // %.
                     LoadingText.text = (Mathf.RoundToInt(time / maxtime * 99)).ToString() + " %";
                 }
+                time += Time.deltaTime;
             }
         }
     }
