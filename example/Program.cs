@@ -19,7 +19,7 @@ public static class Program
         return screen;
     }
 
-    public static AdsIds BuildMainMenu()
+    public static void BuildMainMenu()
     {
         var menu = new GameObject("Ads");
         var ids = menu.AddComponent<AdsIds>();
@@ -36,7 +36,6 @@ public static class Program
         var panel = new GameObject("Panel");
         panel.SetActive(false);
         new GameObject("Canvas").AddComponent<ShowAds>().rewardedPanel = panel;
-        return ids;
     }
 
     public static void Main(string[] args)
