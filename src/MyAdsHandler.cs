@@ -88,9 +88,9 @@ public class MyAdsHandler
         counter = numberofWatchVideo - PlayerPrefs.GetInt("WatchVideoCounter");
 
         // On the fifth watch this reports 5, not 0, since the stored count restarts below.
-        if (PlayerPrefs.GetInt("WatchVideoCounter") == 5)
+        if (PlayerPrefs.GetInt("WatchVideoCounter") == numberofWatchVideo)
         {
-            counter = 5;
+            counter = numberofWatchVideo;
         }
 
         if (PlayerPrefs.GetInt("WatchVideoCounter") >= numberofWatchVideo)
